@@ -1,0 +1,22 @@
+using UnityEngine;
+
+public class Entry_CrossPromotion_Button_No : MonoBehaviour
+{
+	
+	void  Start (){
+	Controller.showingQuestion = true;	
+	}
+	
+	public void  Button ( ){
+		audio.Play();
+	Controller.showingQuestion = false;
+	Destroy(transform.parent.gameObject);
+	}
+	
+	void Update (){
+	if (Input.GetKeyUp(KeyCode.Escape)){
+	Controller.showingQuestion = false;
+	Destroy(transform.parent.gameObject);
+	}
+	}
+}

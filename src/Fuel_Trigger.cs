@@ -1,0 +1,62 @@
+using UnityEngine;
+
+public class Fuel_Trigger : MonoBehaviour {
+	
+	public int weapon_number = 2; 
+	
+	public GameObject weapon_emitter;
+	
+	// Use this for initialization
+	void  Start (){
+		
+		//Select Weapom Randomly
+		 weapon_number = Random.Range(1, 5);
+		 
+		 // The emitter is found by name and must exist before any pickup is touched.
+		 weapon_emitter = GameObject.Find("Weapon_Emitter");
+		
+		
+	}
+	
+	void OnTriggerEnter (Collider other){
+		
+		if(other.tag == "Player"){
+			
+			if(weapon_number == 1){
+			
+			weapon_emitter.SendMessage("Weapon_01", SendMessageOptions.DontRequireReceiver);
+			Destroy(this.gameObject);
+			
+			}
+			
+			
+			if(weapon_number == 2){
+			
+			weapon_emitter.SendMessage("Weapon_02", SendMessageOptions.DontRequireReceiver);
+			Destroy(this.gameObject);
+			
+			}
+			
+			
+			
+			if(weapon_number == 3){
+			
+			weapon_emitter.SendMessage("Weapon_03", SendMessageOptions.DontRequireReceiver);
+			Destroy(this.gameObject);
+			
+			}
+			
+			
+			
+			if(weapon_number == 4){
+			
+			weapon_emitter.SendMessage("Weapon_04", SendMessageOptions.DontRequireReceiver);
+			Destroy(this.gameObject);
+			
+			}
+			
+			
+		}
+	    
+	}
+}

@@ -1,0 +1,80 @@
+using System;
+using Boo.Lang.Runtime;
+using UnityEngine;
+
+[Serializable]
+public class GamePlay_Info_HighSpeed : MonoBehaviour
+{
+    public float native_width = 1920f;
+    public float native_height = 1080f;
+    public float xPositionPortrait = 1f;
+    public float yPositionPortrait = 1f;
+    public float xSizePortrait = 1f;
+    public float ySizePortrait = 1f;
+    public float xPositionLandScape = 1f;
+    public float yPositionLandScape = 1f;
+    public float xSizeLandScape = 1f;
+    public float ySizeLandScape = 1f;
+    public GUISkin guiSkin;
+    public GUIStyle style_1;
+    public int depth = 1;
+    public string text;
+    public float start_x;
+    public float disabled_x = 3000f;
+
+    /// <summary>
+    /// Remembers the inspector x as the on-screen slot, then parks the panel off the 1920-wide
+    /// design area at 3000.
+    /// </summary>
+    public virtual void Start()
+    {
+        start_x = xPositionLandScape;
+        disabled_x = 3000f;
+        xPositionLandScape = disabled_x;
+    }
+
+    public virtual void OnGUI()
+    {
+        GUI.depth = depth;
+        GUI.skin = guiSkin;
+        float x = (float)Screen.width / native_width;
+        float y = (float)Screen.height / native_height;
+        GUI.matrix = Matrix4x4.TRS(new Vector3(0f, 0f, 0f), Quaternion.identity, new Vector3(x, y, 1f));
+        if (Screen.width == 800 || Screen.orientation == ScreenOrientation.LandscapeLeft || Screen.orientation == ScreenOrientation.Landscape || Screen.orientation == ScreenOrientation.LandscapeRight)
+        {
+            if (GUI.Button(new Rect(xPositionLandScape, yPositionLandScape, xSizeLandScape, ySizeLandScape), text, style_1))
+            {
+                SendMessage("Button", SendMessageOptions.DontRequireReceiver);
+            }
+        }
+        else if (GUI.Button(new Rect(xPositionPortrait, yPositionPortrait, xSizePortrait, ySizePortrait), text, style_1))
+        {
+            SendMessage("Button", SendMessageOptions.DontRequireReceiver);
+        }
+    }
+
+    public virtual void Update()
+    {
+        bool value = true;
+        // Top-speed time counts only above speed 204; at speed 250 for 1 s it adds 25.
+        if (Controller.canPlay == value && !Player_Handle.crashed && !(Player_Handle.speed <= 204f))
+        {
+            Controller.highspeed += Player_Handle.speed * 0.1f * Time.deltaTime;
+            // Slides in at 4000 design units per second until it reaches start_x; it may overshoot
+            // by one frame's step.
+            if (!(xPositionLandScape <= start_x))
+            {
+                xPositionLandScape -= 4000f * Time.deltaTime;
+            }
+        }
+        else if (!(xPositionLandScape >= disabled_x))
+        {
+            xPositionLandScape += 4000f * Time.deltaTime;
+        }
+        text = Controller.highspeed.ToString("F1");
+    }
+
+    public virtual void Main()
+    {
+    }
+}

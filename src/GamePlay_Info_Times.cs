@@ -1,0 +1,60 @@
+using System;
+using Boo.Lang.Runtime;
+using UnityEngine;
+
+[Serializable]
+public class GamePlay_Info_Times : MonoBehaviour
+{
+    public float native_width = 1920f;
+    public float native_height = 1080f;
+    public float xPositionPortrait = 1f;
+    public float yPositionPortrait = 1f;
+    public float xSizePortrait = 1f;
+    public float ySizePortrait = 1f;
+    public float xPositionLandScape = 1f;
+    public float yPositionLandScape = 1f;
+    public float xSizeLandScape = 1f;
+    public float ySizeLandScape = 1f;
+    public GUISkin guiSkin;
+    public GUIStyle style_1;
+    public int depth = 1;
+    public string text;
+
+    /// <summary>
+    /// Starts with the score text; Update switches it to the attempt count.
+    /// </summary>
+    public virtual void Start()
+    {
+        text = Controller.score.ToString("F0");
+    }
+
+    public virtual void OnGUI()
+    {
+        GUI.depth = depth;
+        GUI.skin = guiSkin;
+        float x = (float)Screen.width / native_width;
+        float y = (float)Screen.height / native_height;
+        GUI.matrix = Matrix4x4.TRS(new Vector3(0f, 0f, 0f), Quaternion.identity, new Vector3(x, y, 1f));
+        if (Screen.width == 800 || Screen.orientation == ScreenOrientation.LandscapeLeft || Screen.orientation == ScreenOrientation.Landscape || Screen.orientation == ScreenOrientation.LandscapeRight)
+        {
+            if (GUI.Button(new Rect(xPositionLandScape, yPositionLandScape, xSizeLandScape, ySizeLandScape), text, style_1))
+            {
+                SendMessage("Button", SendMessageOptions.DontRequireReceiver);
+            }
+        }
+        else if (GUI.Button(new Rect(xPositionPortrait, yPositionPortrait, xSizePortrait, ySizePortrait), text, style_1))
+        {
+            SendMessage("Button", SendMessageOptions.DontRequireReceiver);
+        }
+    }
+
+    public virtual void Update()
+    {
+        // Shows Controller.times as a whole number, replacing the score set in Start.
+        text = Controller.times.ToString("F0");
+    }
+
+    public virtual void Main()
+    {
+    }
+}

@@ -1,0 +1,7 @@
+using UnityEngine;
+
+/// <summary>
+/// Empty marker component; it adds no behaviour of its own.
+/// </summary>
+public class Player_Guide : MonoBehaviour {
+}

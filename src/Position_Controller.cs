@@ -1,0 +1,65 @@
+using System;
+using Boo.Lang.Runtime;
+using UnityEngine;
+
+[Serializable]
+public class Position_Controller : MonoBehaviour
+{
+    public float native_width = 1920f;
+    public float native_height = 1080f;
+    public float xPositionPortrait = 1f;
+    public float yPositionPortrait = 1f;
+    public float xSizePortrait = 1f;
+    public float ySizePortrait = 1f;
+    public float xPositionLandScape = 1f;
+    public float yPositionLandScape = 1f;
+    public float xSizeLandScape = 1f;
+    public float ySizeLandScape = 1f;
+    public GUISkin guiSkin;
+    public GUIStyle style_1;
+    public int depth = 1;
+    public string text;
+    public float start_x;
+    public float disabled_x = 3000f;
+    [NonSerialized]
+    public static int position = 50;
+
+    /// <summary>
+    /// Resets the shared static position to 50 on each scene load, since statics survive scene
+    /// changes.
+    /// </summary>
+    public virtual void Start()
+    {
+        position = 50;
+    }
+
+    public virtual void OnGUI()
+    {
+        GUI.depth = depth;
+        GUI.skin = guiSkin;
+        float x = (float)Screen.width / native_width;
+        float y = (float)Screen.height / native_height;
+        GUI.matrix = Matrix4x4.TRS(new Vector3(0f, 0f, 0f), Quaternion.identity, new Vector3(x, y, 1f));
+        if (Screen.width == 800 || Screen.orientation == ScreenOrientation.LandscapeLeft || Screen.orientation == ScreenOrientation.Landscape || Screen.orientation == ScreenOrientation.LandscapeRight)
+        {
+            if (GUI.Button(new Rect(xPositionLandScape, yPositionLandScape, xSizeLandScape, ySizeLandScape), text, style_1))
+            {
+                SendMessage("Button", SendMessageOptions.DontRequireReceiver);
+            }
+        }
+        else if (GUI.Button(new Rect(xPositionPortrait, yPositionPortrait, xSizePortrait, ySizePortrait), text, style_1))
+        {
+            SendMessage("Button", SendMessageOptions.DontRequireReceiver);
+        }
+    }
+
+    public virtual void Update()
+    {
+        // Plain integer text, refreshed every frame from the shared static value.
+        text = position.ToString();
+    }
+
+    public virtual void Main()
+    {
+    }
+}

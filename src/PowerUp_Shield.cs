@@ -1,0 +1,31 @@
+[System.Serializable]
+public class PowerUp_Shield : UnityEngine.MonoBehaviour {
+		[System.NonSerialized]
+		public static bool shield;
+		[System.NonSerialized]
+		public static bool canShield;
+
+		public virtual void Start () {
+			shield = false;
+			canShield = false;
+		}
+
+		public virtual void Update () {
+			bool h = true;
+			if (canShield == h) {
+				// Cleared before starting the coroutine so one pickup starts exactly one
+				// twelve-second shield; otherwise every frame would start another.
+				canShield = false;
+				StartCoroutine(Shield());
+			}
+			if (shield == h) renderer.enabled = true; else renderer.enabled = false;
+		}
+
+		public virtual System.Collections.IEnumerator Shield () {
+			shield = true;
+			yield return new UnityEngine.WaitForSeconds(12);
+			// An earlier coroutine still running can end a later-started shield early.
+			shield = false;
+		}
+
+}
