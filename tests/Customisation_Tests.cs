@@ -1,0 +1,23 @@
+using UnityEngine;
+using Xunit;
+
+public class Customisation_Tests : Stage
+{
+    [Fact]
+    public void Wheel_button_swaps_the_wheel_model_on_the_mount_and_saves_it()
+    {
+        var mount = Make("Mount", typeof(Player_Wheel));
+        mount.GetComponent<Player_Wheel>().wheel_obj = new[] { Level.Prefab("Wheel_1", typeof(Wheels_obj)), Level.Prefab("Wheel_2", typeof(Wheels_obj)) };
+        var button = Make("Wheel_Button", typeof(Selection_Button_Wheel), typeof(Location_Button_Next_GUI));
+        button.GetComponent<Selection_Button_Wheel>().wheelQTY = 2;
+        var gui = Level.Place(button.GetComponent<Location_Button_Next_GUI>(), new Rect(100, 100, 200, 100));
+        Engine.Frame(0.02f);
+        Assert.NotNull(mount.transform.Find("Wheel_1(Clone)"));
+
+        Tap(new Rect(100, 100, 200, 100));
+        Engine.Run(0.1f);
+        Assert.Null(mount.transform.Find("Wheel_1(Clone)"));
+        Assert.NotNull(mount.transform.Find("Wheel_2(Clone)"));
+        Assert.Equal(2, PlayerPrefs.GetInt("wheel"));
+    }
+}
