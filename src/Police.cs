@@ -10,6 +10,8 @@ public class Police : MonoBehaviour {
 	public IEnumerator Start () {
 		
 		player = GameObject.Find("Player");
+		// The police car's arrival is the chase.
+		Controller.police = true;
 		
 		// After 16 seconds the chase ends and the car starts falling back.
 		yield return new WaitForSeconds(16);

@@ -37,6 +37,8 @@ IEnumerator Start () {
  // Start runs as a coroutine; with timeScale at 0 this wait does not finish, so the countdown
  // stalls while paused.
  yield return new WaitForSeconds(2);
+ // The countdown is over: play starts.
+ Controller.canPlay = true;
  Instantiate(go);
  Destroy(gameObject);  
 }

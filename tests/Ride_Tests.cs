@@ -19,3 +19,50 @@ public class Ride_Tests : Stage
         Assert.NotNull(GameObject.Find("Player_Object"));
     }
 }
+
+public class Level_Start_Tests : Stage
+{
+    [Fact]
+    public void Play_starts_after_the_two_second_countdown_and_the_level_panel_goes()
+    {
+        Level.Build(1);
+        Engine.Run(1.9f);
+        Assert.False(Controller.canPlay);
+        Assert.Equal(4, Player_Handle.speed);
+        Assert.Equal("1", Get<GamePlay_Info_Level>("GamePlay_Info_Level").text);
+
+        Engine.Run(0.5f);
+        Assert.True(Controller.canPlay);
+        Assert.True(Player_Handle.speed > 4);
+        Assert.Null(GameObject.Find("Level_Panel"));
+        Assert.Null(GameObject.Find("Ready_GUI"));
+        Assert.NotNull(GameObject.Find("go(Clone)"));
+    }
+
+    [Fact]
+    public void Police_chase_counts_while_the_car_follows_then_the_car_drops_back_and_leaves()
+    {
+        var player = Level.Player();
+        var police = Make("Police", typeof(Police));
+        var escape = Make("Escape", typeof(GamePlay_Info_PoliceScape)).GetComponent<GamePlay_Info_PoliceScape>();
+        Engine.Frame(0.02f);
+        Controller.canPlay = true;
+        Engine.Run(10);
+        Assert.True(Controller.police);
+        Assert.InRange(Controller.policescape, 99, 101);
+        Assert.Equal("100.0", escape.text);
+        float gap = player.transform.position.z - police.transform.position.z;
+        Assert.InRange(gap, 3, 3.1f);
+
+        Engine.Run(7);
+        Assert.True(police.GetComponent<Police>().stop);
+        Assert.True(player.transform.position.z - police.transform.position.z > gap);
+
+        Engine.Run(5);
+        Assert.Null(GameObject.Find("Police"));
+        Assert.False(Controller.police);
+        float counted = Controller.policescape;
+        Engine.Run(3);
+        Assert.Equal(counted, Controller.policescape);
+    }
+}
