@@ -30,7 +30,7 @@ public static class Program
                 -Fuel_Controller.ySizeLandScape / 3, Bullets_Controller.bullets, Player_Handle.health,
                 Text<Criminals_Controller>("Criminals_Controller"), Text<GamePlay_Info_PoliceScape>("GamePlay_Info_PoliceScape"));
         }
-        Engine.Run(3);
+        if (Player_Handle.crashed || Controller.finished) Engine.Run(3);
         if (Player_Handle.crashed) Console.WriteLine("Crashed: the restart table is " + (GameObject.Find("scoretable_restart(Clone)") != null ? "up." : "not up."));
         else if (Controller.finished) Console.WriteLine("Finished level " + (GameObject.Find("scoretable_ending(Clone)") != null ? "12: the ending table is up." : Controller.level + ": the next-level table is up."));
         else Console.WriteLine("Still riding.");

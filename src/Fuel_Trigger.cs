@@ -21,6 +21,8 @@ public class Fuel_Trigger : MonoBehaviour {
 	void OnTriggerEnter (Collider other){
 		
 		if(other.tag == "Player"){
+			// The pickup refills the fuel gauge.
+			Fuel_Controller.Fuel_Reload();
 			
 			if(weapon_number == 1){
 			
@@ -32,7 +34,8 @@ public class Fuel_Trigger : MonoBehaviour {
 			
 			if(weapon_number == 2){
 			
-			weapon_emitter.SendMessage("Weapon_02", SendMessageOptions.DontRequireReceiver);
+			// The barrel holders under the emitter take the boost.
+			weapon_emitter.BroadcastMessage("Weapon_02_Add", SendMessageOptions.DontRequireReceiver);
 			Destroy(this.gameObject);
 			
 			}
@@ -41,7 +44,7 @@ public class Fuel_Trigger : MonoBehaviour {
 			
 			if(weapon_number == 3){
 			
-			weapon_emitter.SendMessage("Weapon_03", SendMessageOptions.DontRequireReceiver);
+			weapon_emitter.BroadcastMessage("Weapon_03_Add", SendMessageOptions.DontRequireReceiver);
 			Destroy(this.gameObject);
 			
 			}
@@ -50,7 +53,7 @@ public class Fuel_Trigger : MonoBehaviour {
 			
 			if(weapon_number == 4){
 			
-			weapon_emitter.SendMessage("Weapon_04", SendMessageOptions.DontRequireReceiver);
+			weapon_emitter.BroadcastMessage("Weapon_04_Add", SendMessageOptions.DontRequireReceiver);
 			Destroy(this.gameObject);
 			
 			}

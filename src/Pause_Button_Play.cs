@@ -17,7 +17,11 @@ audio.Play();
  }
  void Update(){
   // Escape from the pause menu leaves for the main menu instead of resuming.
+  // Like Pause_Button_Home, it restores what the pause set before loading.
   if (Input.GetKeyUp(KeyCode.Escape)){ 
+ AudioListener.volume = 1;
+ Controller.paused = false;
+ Time.timeScale = 1;
  Application.LoadLevel("MainMenu");
  }
  }

@@ -226,11 +226,11 @@ public class Player_Handle : MonoBehaviour
 				
 				yield return new WaitForSeconds(1);
 				
-				if (Controller.level <= 12 ) Instantiate(scoretable_next);
+				if (Controller.level < 12 ) Instantiate(scoretable_next);
 				
-				// Past the last level, progress wraps to level 1 and shows the ending table
-				// instead of the next-level one.
-				if (Controller.level > 12 ) 
+				// Finishing the last level, 12, wraps progress to level 1 and shows the ending
+				// table instead of the next-level one.
+				if (Controller.level >= 12 ) 
 				{
 					Controller.level = 1;
 					Instantiate(scoretable_ending);

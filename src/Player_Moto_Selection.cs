@@ -11,8 +11,9 @@ public class Player_Moto_Selection : MonoBehaviour
 		
 		public virtual void Start () 
 		{
-			// A missing "height" key reads as 0, replacing the default.
-			height = PlayerPrefs.GetFloat("height");
+			// Player_Wheel saves the height under this key; a missing key reads as 0, replacing the
+			// default.
+			height = PlayerPrefs.GetFloat("Player_Moto_Selection");
 			Transform parent = null;
 			parent = GameObject.Find("Player_Object_Holder").transform;
 			transform.parent = parent.gameObject.transform;

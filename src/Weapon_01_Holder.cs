@@ -69,6 +69,8 @@ using System.Collections;
 		
 		while (true){
 			
+			// The barrels follow the fire button, as Weapon does.
+			shoot = Weapon.shoot;
 			if(shoot == true){
 				
 			if(weapon == 1){

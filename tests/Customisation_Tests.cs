@@ -21,3 +21,23 @@ public class Customisation_Tests : Stage
         Assert.Equal(2, PlayerPrefs.GetInt("wheel"));
     }
 }
+
+public class Board_Height_Tests : Stage
+{
+    [Fact]
+    public void Height_saved_by_an_oversized_wheel_is_where_a_new_selection_board_stands()
+    {
+        PlayerPrefs.SetFloat("wheel_size", 1.5f);
+        var mount = Make("Mount", typeof(Player_Wheel));
+        mount.GetComponent<Player_Wheel>().wheel_obj = new[] { Level.Prefab("Wheel_1", typeof(Wheels_obj)) };
+        Engine.Run(0.04f);
+        Assert.Equal(1.040f, PlayerPrefs.GetFloat("wheel_size"));
+
+        Player_Moto_Selection.height = 0;
+        Make("Player_Object_Holder");
+        var board = Make("Board", typeof(Player_Moto_Selection));
+        Engine.Run(0.04f);
+        Assert.Equal(-0.08087275f, board.transform.localPosition.y, 5);
+        Assert.Equal("Player_Object_Selection", board.name);
+    }
+}

@@ -185,6 +185,8 @@ namespace UnityEngine
                 if (parentTransform != null) parentTransform.children.Remove(this);
                 parentTransform = value;
                 if (value != null) value.children.Add(this);
+                // Whatever hangs under a prefab is part of the prefab.
+                if (value != null && !value.gameObject.inScene) Engine.Prefab(gameObject);
                 position = p;
                 rotation = r;
             }
