@@ -97,6 +97,22 @@ public static class Level
         return rival;
     }
 
+    public static readonly Rect banner = new Rect(460, 240, 1000, 500), yes = new Rect(560, 800, 300, 150), no = new Rect(1060, 800, 300, 150);
+
+    /// <summary>The cross promotion entry as the menu shows it: the banner on its background, Yes and No.</summary>
+    public static GameObject Promotion()
+    {
+        var entry = Prefab("Entry_CrossPromotion", typeof(Entry_CrossPromotion), typeof(CrossPromotion_DateCheck));
+        Place(Child(entry, "BackGround", typeof(GUI_Texture_EntryCrossPromotion_BackGround)).GetComponent<GUI_Texture_EntryCrossPromotion_BackGround>(), new Rect(0, 0, 1920, 1080));
+        Place(Child(entry, "Banner", typeof(GUI_Texture_EntryCrossPromotion), typeof(Entry_CrossPromotion_Button_Frame), typeof(AudioSource))
+            .GetComponent<GUI_Texture_EntryCrossPromotion>(), banner);
+        Place(Child(entry, "Yes", typeof(GUI_Texture_IconCrossPromotion), typeof(Entry_CrossPromotion_Button_Yes), typeof(AudioSource))
+            .GetComponent<GUI_Texture_IconCrossPromotion>(), yes);
+        Place(Child(entry, "No", typeof(GUI_Texture_IconCrossPromotion), typeof(Entry_CrossPromotion_Button_No), typeof(AudioSource))
+            .GetComponent<GUI_Texture_IconCrossPromotion>(), no);
+        return entry;
+    }
+
     /// <summary>A level as its scene holds it: Controller, rider, HUD, controls, traffic, rivals and police.</summary>
     public static void Build(int level)
     {

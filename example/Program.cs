@@ -1,6 +1,7 @@
 // The start: builds one level (its number the first argument, 1 if none) and rides it for a
 // minute of game time in 50 frames a second, tilting right and holding the shoot button while a
-// rival is on screen; prints the HUD once a second, then the state reached.
+// rival is on screen; prints the HUD once a second, then the state reached. With the argument
+// "promo" it shows the menu's cross promotion instead, from the server that http_proxy names.
 using System;
 using UnityEngine;
 
@@ -8,11 +9,41 @@ public static class Program
 {
     static string Text<T>(string name) where T : Component
     {
-        return (string)typeof(T).GetField("text").GetValue(GameObject.Find(name).GetComponent<T>());
+        return (string)typeof(T).GetField("text").GetValue(Get<T>(name));
     }
+
+    /// <summary>Frames at about the pace of the clock, so downloads land as they would.</summary>
+    static void Play(float seconds)
+    {
+        for (int n = (int)(seconds * 50); n > 0; n--)
+        {
+            Engine.Frame(0.02f);
+            System.Threading.Thread.Sleep(5);
+        }
+    }
+
+    /// <summary>The menu's cross promotion: the entry comes, its banner slides in, a tap on it.</summary>
+    static void Promote()
+    {
+        Engine.Reset();
+        Level.Make("Entry", typeof(Entry_CrossPromotion_Instantiate)).GetComponent<Entry_CrossPromotion_Instantiate>().entry_CrossPromotion_01 = Level.Promotion();
+        Play(7.5f);
+        var shown = Get<GUI_Texture_EntryCrossPromotion>("Banner");
+        Texture2D image = shown.style_1.normal.background;
+        Console.WriteLine(image == null ? "No image came." : "Banner at x " + shown.xPositionLandScape + " showing a " + image.width + "x" + image.height + " image.");
+        Engine.Click(Level.banner.x + 10, Level.banner.y + 10);
+        Console.WriteLine("Tapped: opened " + (Application.openedURL ?? "nothing") + "; the entry is " + (GameObject.Find("Entry_CrossPromotion(Clone)") == null ? "gone." : "still up."));
+    }
+
+    static T Get<T>(string name) where T : Component { return GameObject.Find(name).GetComponent<T>(); }
 
     public static void Main(string[] args)
     {
+        if (args.Length > 0 && args[0] == "promo")
+        {
+            Promote();
+            return;
+        }
         Engine.Reset();
         Level.Build(args.Length > 0 ? int.Parse(args[0]) : 1);
         Input.acceleration = new Vector3(0.3f, 0, 0);
