@@ -65,7 +65,7 @@ public static class Level
     /// <summary>The rider with one skin, its weapon emitter and effects.</summary>
     public static GameObject Player()
     {
-        var skin = Prefab("Skin", typeof(Renderer), typeof(Skate_Instantiate), typeof(Player_Texture), typeof(Player_Color));
+        var skin = Prefab("Skin", typeof(Renderer), typeof(Skate_Instantiate), typeof(Player_Texture), typeof(Player_Color), typeof(Player_Object));
         skin.renderer.materials = Enumerable.Range(0, 7).Select(i => new Material()).ToArray();
         skin.GetComponent<Skate_Instantiate>().skate = new[] { Prefab("Skate") };
         var player = Solid(Make("Player", typeof(Player_Handle), typeof(AudioSource), typeof(Player_Trigger)), "Player", 0.8f, 2, 2);
@@ -76,14 +76,14 @@ public static class Level
         return player;
     }
 
-    /// <summary>A car with its side, rear and passing detectors.</summary>
+    /// <summary>A car with its side and rear detectors, and the passing one ahead of it.</summary>
     public static GameObject Car()
     {
         var car = Prefab("Car", typeof(Vehicles), typeof(AudioSource));
         foreach (var side in new[] { -0.6f, 0.6f })
             Solid(Child(car, "Side", typeof(Vehicles_Collision_Detector_Sides)), "Untagged", 0.4f, 1, 3).transform.localPosition = new Vector3(side, 0, 0);
         Solid(Child(car, "Rear", typeof(Vehicles_Collision_Detector)), "Untagged", 0.8f, 1, 0.4f).transform.localPosition = new Vector3(0, 0, -1.7f);
-        Solid(Child(car, "Surpass", typeof(Surpass_Collision_Detector), typeof(AudioSource)), "Untagged", 8, 1, 0.4f).transform.localPosition = new Vector3(0, 0, -3);
+        Solid(Child(car, "Surpass", typeof(Surpass_Collision_Detector), typeof(AudioSource)), "Untagged", 8, 1, 0.4f).transform.localPosition = new Vector3(0, 0, 3);
         return car;
     }
 

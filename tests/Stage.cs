@@ -1,6 +1,7 @@
 // Shared by the tests: each starts from a new game, as a fresh start of the program would, with
 // an empty scene; scenes are built with the start's own Level helpers.
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using UnityEngine;
@@ -33,4 +34,14 @@ public abstract class Stage
 
     /// <summary>A tap at the centre of a rect given in the GUI's 1920x1080 design units.</summary>
     protected static void Tap(Rect r) { Engine.Click((r.x + r.width / 2) * Screen.width / 1920, (r.y + r.height / 2) * Screen.height / 1080); }
+}
+
+/// <summary>Records the messages the game sends to its object.</summary>
+public class Receiver : MonoBehaviour
+{
+    public readonly List<string> got = new List<string>();
+
+    void Button() { got.Add("Button"); }
+    void Crouch() { got.Add("Crouch"); }
+    void NoFuel() { got.Add("NoFuel"); }
 }
