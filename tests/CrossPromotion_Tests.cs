@@ -113,4 +113,31 @@ public class CrossPromotion_Tests : Stage
         Engine.Run(0.1f);
         Assert.Null(GameObject.Find("Entry_CrossPromotion(Clone)"));
     }
+
+    [Fact]
+    public void Icons_pulse_and_hide_before_their_start_date_and_the_menu_buttons_sound()
+    {
+        var icon = Make("Icon", typeof(GUI_Texture_IconCrossPromotion), typeof(CrossPromotion_DateCheck_Icon)).GetComponent<GUI_Texture_IconCrossPromotion>();
+        icon.xSizeLandScape = 100;
+        var later = Make("Later", typeof(CrossPromotion_DateCheck_Icon));
+        later.GetComponent<CrossPromotion_DateCheck_Icon>().startYear = DateTime.Now.Year + 1;
+        float least = 100, most = 100;
+        for (int frame = 0; frame < 100; frame++)
+        {
+            Engine.Frame(0.02f);
+            least = Math.Min(least, icon.xSizeLandScape);
+            most = Math.Max(most, icon.xSizeLandScape);
+        }
+        Assert.InRange(least, 93.5f, 96.5f);
+        Assert.InRange(most, 103.5f, 106.5f);
+        Assert.NotNull(GameObject.Find("Icon"));
+        Assert.Null(GameObject.Find("Later"));
+
+        foreach (var button in new[] { typeof(Location_Button_CrossPromotion), typeof(Location_Button_WatchAMovie) })
+        {
+            var go = Make(button.Name, button, typeof(AudioSource));
+            go.SendMessage("Button");
+            Assert.True(go.audio.isPlaying);
+        }
+    }
 }

@@ -125,4 +125,32 @@ public class Pickup_Tests : Stage
         Assert.True(car.audio.isPlaying);
         Assert.NotNull(GameObject.Find("monsterkill_message(Clone)"));
     }
+
+    [Fact]
+    public void Emitter_spawns_at_most_one_pickup_at_random_and_the_magnet_counts_down()
+    {
+        var kinds = Enumerable.Range(0, 5).Select(i => Level.Prefab("Pickup_" + i)).ToArray();
+        int spawned = 0;
+        for (int seed = 1; seed <= 20; seed++)
+        {
+            Random.seed = seed;
+            var emitter = Make("PowerUp_Emitter", typeof(PowerUp_Emitter));
+            emitter.GetComponent<PowerUp_Emitter>().@object = kinds;
+            Engine.Frame(0.02f);
+            var pickups = Object.FindObjectsOfType(typeof(Transform)).Cast<Transform>().Where(t => t.parent == emitter.transform).ToList();
+            Assert.InRange(pickups.Count, 0, 1);
+            spawned += pickups.Count;
+            Object.Destroy(emitter);
+        }
+        Assert.InRange(spawned, 3, 17);
+
+        var feature = Make("Feature");
+        var magnet = Level.Child(feature, "Magnet", typeof(Feature_Controller), typeof(GUIText));
+        Engine.Run(3.1f);
+        Assert.True(Controller.magnet);
+        Assert.Equal("7", magnet.guiText.text);
+        Engine.Run(7.1f);
+        Assert.False(Controller.magnet);
+        Assert.Null(GameObject.Find("Feature"));
+    }
 }

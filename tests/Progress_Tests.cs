@@ -11,7 +11,10 @@ public class Progress_Tests : Stage
         Engine.Frame(0.02f);
         Controller.level = 2;
         Controller.score = 700;
+        int ads = AdmobAd.Instance().interstitials;
         next.SendMessage("Button");
+        Assert.Equal(ads + 1, AdmobAd.Instance().interstitials);
+        Assert.NotNull(GameObject.Find("loading(Clone)"));
         Assert.Equal(3, Controller.level);
         Assert.Equal(1, PlayerPrefs.GetInt("level_03"));
         Assert.Equal(700, PlayerPrefs.GetFloat("total"));

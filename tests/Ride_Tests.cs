@@ -7,8 +7,18 @@ public class Ride_Tests : Stage
     public void Rider_reaches_the_levels_top_speed_and_steers_inside_the_track()
     {
         Controller.level = 3;
+        PlayerPrefs.SetInt("height", 3);
         var player = Level.Player();
-        Engine.Frame(0.02f);
+        var looks = player.GetComponent<Player_Handle>().player[0].GetComponent<Player_Texture>();
+        looks.cap_01 = new Texture();
+        looks.pants_01 = new Texture();
+        Engine.Run(0.06f);
+        var skin = GameObject.Find("Player_Object");
+        Assert.Same(player.transform, skin.transform.parent);
+        Assert.NotNull(skin.transform.Find("Skate(Clone)"));
+        Assert.Same(looks.cap_01, skin.renderer.materials[5].mainTexture);
+        Assert.Same(looks.pants_01, skin.renderer.materials[6].mainTexture);
+        Assert.Equal(0.03f, skin.transform.localPosition.y);
         Controller.canPlay = true;
         Input.acceleration = new Vector3(0.5f, 0, 0);
         Engine.Run(6);
@@ -16,7 +26,6 @@ public class Ride_Tests : Stage
         Assert.True(player.transform.position.z > 100);
         Assert.Equal(4.0f, player.transform.position.x);
         Assert.Equal(Player_Handle.speed / 16, player.audio.pitch);
-        Assert.NotNull(GameObject.Find("Player_Object"));
     }
 }
 

@@ -142,6 +142,8 @@ public class World_Tests : Stage
         }
         Assert.Equal(3, fired.Count);
         Assert.InRange(rival.transform.position.x, 3.6f, 3.7f);
+        Color32 paint = rival.renderer.material.color;
+        Assert.Contains(paint.r, new byte[] { 0, 135, 6, 110 });
         Assert.InRange(ahead - (rival.transform.position.z - player.transform.position.z), 6.2f, 6.6f);
 
         Criminals_Controller.criminals = 1;
