@@ -6,14 +6,6 @@ public class Controls_Tests : Stage
 {
     static void Hold(Rect r) { Engine.Press(r.x + r.width / 2, r.y + r.height / 2); }
 
-    GameObject Ride()
-    {
-        var player = Level.Player();
-        Engine.Frame(0.02f);
-        Controller.canPlay = true;
-        return player;
-    }
-
     [Fact]
     public void Braking_brings_speed_down_to_ten_and_no_lower_with_the_brake_light_on()
     {

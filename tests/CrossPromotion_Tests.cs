@@ -71,6 +71,7 @@ public class CrossPromotion_Tests : Stage
         Tap(Level.banner);
         Assert.Null(Application.openedURL);
         Assert.Null(GameObject.Find("Entry_CrossPromotion(Clone)"));
+        Directory.Delete(folder, true);
     }
 
     [Fact]

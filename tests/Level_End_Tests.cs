@@ -9,10 +9,9 @@ public class Level_End_Tests : Stage
     public void Catching_the_last_criminal_finishes_the_level_with_its_table(int level, string shown, string other, int after)
     {
         Controller.level = level;
-        Level.Player();
+        Ride();
         Make("Criminals_Controller", typeof(Criminals_Controller));
         Engine.Frame(0.02f);
-        Controller.canPlay = true;
         Criminals_Controller.criminals = 0;
         Engine.Run(1.1f);
         Assert.True(Controller.finished);

@@ -8,9 +8,7 @@ public class Pickup_Tests : Stage
 
     public Pickup_Tests()
     {
-        player = Level.Player();
-        Engine.Frame(0.02f);
-        Controller.canPlay = true;
+        player = Ride();
     }
 
     /// <summary>The pickup's trigger box meets the rider's, as the engine delivers it.</summary>

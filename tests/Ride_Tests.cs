@@ -51,11 +51,9 @@ public class Level_Start_Tests : Stage
     [Fact]
     public void Police_chase_counts_while_the_car_follows_then_the_car_drops_back_and_leaves()
     {
-        var player = Level.Player();
+        var player = Ride();
         var police = Make("Police", typeof(Police));
         var escape = Make("Escape", typeof(GamePlay_Info_PoliceScape)).GetComponent<GamePlay_Info_PoliceScape>();
-        Engine.Frame(0.02f);
-        Controller.canPlay = true;
         Engine.Run(10);
         Assert.True(Controller.police);
         Assert.InRange(Controller.policescape, 99, 101);

@@ -27,6 +27,15 @@ public abstract class Stage
         Screen.orientation = ScreenOrientation.LandscapeLeft;
     }
 
+    /// <summary>The start's rider, with play started.</summary>
+    protected static GameObject Ride()
+    {
+        var player = Level.Player();
+        Engine.Frame(0.02f);
+        Controller.canPlay = true;
+        return player;
+    }
+
     /// <summary>A scene object, or a prefab when the name is for one, through the start's own helper.</summary>
     protected static GameObject Make(string name, params Type[] parts) { return Level.Make(name, parts); }
 

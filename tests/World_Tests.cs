@@ -9,9 +9,7 @@ public class World_Tests : Stage
 
     public World_Tests()
     {
-        player = Level.Player();
-        Engine.Frame(0.02f);
-        Controller.canPlay = true;
+        player = Ride();
     }
 
     static GameObject Spawn(GameObject prefab, float x, float z)

@@ -77,7 +77,7 @@ namespace UnityEngine
         /// <summary>The pointer goes down at a screen point, counted in pixels from the top left.</summary>
         public static void Press(float x, float y)
         {
-            Input.held = Input.down = true;
+            Input.held = true;
             Input.pointer = Input.pressedAt = new Vector3(x, y, 0);
         }
 
@@ -311,7 +311,7 @@ namespace UnityEngine
 
     public static class Input
     {
-        internal static bool held, down, up;
+        internal static bool held, up;
         internal static Vector3 pointer, pressedAt;
         internal static readonly HashSet<KeyCode> keysDown = new HashSet<KeyCode>(), keysUp = new HashSet<KeyCode>();
 
@@ -319,7 +319,6 @@ namespace UnityEngine
         public static Vector3 acceleration;
 
         public static bool GetMouseButton(int button) { return held; }
-        public static bool GetMouseButtonDown(int button) { return down; }
         public static bool GetMouseButtonUp(int button) { return up; }
         /// <summary>In pixels from the bottom left.</summary>
         public static Vector3 mousePosition { get { return new Vector3(pointer.x, Screen.height - pointer.y, 0); } }
@@ -328,7 +327,7 @@ namespace UnityEngine
 
         internal static void EndFrame()
         {
-            down = up = false;
+            up = false;
             keysDown.Clear();
             keysUp.Clear();
         }
@@ -382,8 +381,6 @@ namespace UnityEngine
 
     public static class Debug
     {
-        public static void Log(object message) { Console.WriteLine(message); }
-
         public static void LogError(object message)
         {
             Engine.errors.Add(message.ToString());

@@ -10,7 +10,6 @@ namespace UnityEngine
         public float x, y, z;
 
         public Vector3(float x, float y, float z) { this.x = x; this.y = y; this.z = z; }
-        public Vector3(float x, float y) : this(x, y, 0) { }
 
         public static Vector3 zero { get { return new Vector3(0, 0, 0); } }
         public static Vector3 one { get { return new Vector3(1, 1, 1); } }
@@ -32,8 +31,6 @@ namespace UnityEngine
         public static Vector3 operator *(Vector3 a, float d) { return new Vector3(a.x * d, a.y * d, a.z * d); }
         public static Vector3 operator *(float d, Vector3 a) { return a * d; }
         public static Vector3 operator /(Vector3 a, float d) { return new Vector3(a.x / d, a.y / d, a.z / d); }
-
-        public override string ToString() { return string.Format("({0:F2}, {1:F2}, {2:F2})", x, y, z); }
     }
 
     public struct Quaternion
@@ -165,8 +162,6 @@ namespace UnityEngine
             return new Matrix4x4 { position = pos, rotation = q, scale = s };
         }
 
-        public Vector3 MultiplyPoint3x4(Vector3 p) { return position + rotation * Vector3.Scale(scale, p); }
-
         internal Vector3 InversePoint(Vector3 p)
         {
             Vector3 v = Quaternion.Inverse(rotation) * (p - position);
@@ -249,7 +244,5 @@ namespace UnityEngine
 
         /// <summary>From min up to but not including max.</summary>
         public static int Range(int min, int max) { return max <= min ? min : generator.Next(min, max); }
-
-        public static float Range(float min, float max) { return min + (float)generator.NextDouble() * (max - min); }
     }
 }

@@ -18,13 +18,8 @@ namespace UnityEngine
 
         public virtual string name { get { return objectName; } set { objectName = value; } }
 
-        public static Object Instantiate(Object original)
-        {
-            var component = original as Component;
-            GameObject copy = Scene.Copy(component != null ? component.gameObject : (GameObject)original);
-            if (component == null) return copy;
-            return copy.GetComponent(component.GetType());
-        }
+        /// <summary>Copies a GameObject (a prefab or a scene object) into the scene.</summary>
+        public static Object Instantiate(Object original) { return Scene.Copy((GameObject)original); }
 
         /// <summary>Takes effect at the end of the frame; null is ignored.</summary>
         public static void Destroy(Object obj)
@@ -50,7 +45,6 @@ namespace UnityEngine
             return aNull || bNull ? aNull && bNull : ReferenceEquals(a, b);
         }
         public static bool operator !=(Object a, Object b) { return !(a == b); }
-        public static implicit operator bool(Object o) { return o != null; }
         public override bool Equals(object o) { return ReferenceEquals(this, o); }
         public override int GetHashCode() { return base.GetHashCode(); }
     }
@@ -61,8 +55,6 @@ namespace UnityEngine
         internal readonly List<Component> components = new List<Component>();
         internal bool inScene = true;
         internal bool kept;
-
-        public GameObject() : this("New Game Object") { }
 
         public GameObject(string name)
         {
@@ -86,16 +78,14 @@ namespace UnityEngine
         public T GetComponent<T>() where T : Component { return (T)GetComponent(typeof(T)); }
         public Component GetComponent(Type type) { return components.FirstOrDefault(type.IsInstanceOfType); }
 
-        public void SendMessage(string methodName) { SendMessage(methodName, null, SendMessageOptions.RequireReceiver); }
-        public void SendMessage(string methodName, SendMessageOptions options) { SendMessage(methodName, null, options); }
-        public void SendMessage(string methodName, object value) { SendMessage(methodName, value, SendMessageOptions.RequireReceiver); }
+        public void SendMessage(string methodName) { SendMessage(methodName, SendMessageOptions.RequireReceiver); }
 
         /// <summary>Calls the method, public or not, on every MonoBehaviour of this object.</summary>
-        public void SendMessage(string methodName, object value, SendMessageOptions options)
+        public void SendMessage(string methodName, SendMessageOptions options)
         {
             bool received = false;
             foreach (var b in components.OfType<MonoBehaviour>().ToList())
-                received |= Scene.Call(b, methodName, value);
+                received |= Scene.Call(b, methodName, null);
             if (!received && options == SendMessageOptions.RequireReceiver)
                 Debug.LogError("SendMessage " + methodName + " has no receiver on " + name);
         }
@@ -103,7 +93,7 @@ namespace UnityEngine
         /// <summary>SendMessage to this object and every object below it.</summary>
         public void BroadcastMessage(string methodName, SendMessageOptions options)
         {
-            SendMessage(methodName, null, SendMessageOptions.DontRequireReceiver);
+            SendMessage(methodName, SendMessageOptions.DontRequireReceiver);
             foreach (var child in transform.children.ToList()) child.gameObject.BroadcastMessage(methodName, options);
         }
 
@@ -130,8 +120,6 @@ namespace UnityEngine
         public Component GetComponent(Type type) { return owner.GetComponent(type); }
         public void SendMessage(string methodName) { owner.SendMessage(methodName); }
         public void SendMessage(string methodName, SendMessageOptions options) { owner.SendMessage(methodName, options); }
-        public void SendMessage(string methodName, object value) { owner.SendMessage(methodName, value); }
-        public void SendMessage(string methodName, object value, SendMessageOptions options) { owner.SendMessage(methodName, value, options); }
         public void BroadcastMessage(string methodName, SendMessageOptions options) { owner.BroadcastMessage(methodName, options); }
 
         public AudioSource audio { get { return owner.audio; } }
@@ -218,7 +206,7 @@ namespace UnityEngine
         public Vector3 up { get { return rotation * Vector3.up; } }
         public Vector3 forward { get { return rotation * Vector3.forward; } }
 
-        public Vector3 TransformPoint(Vector3 p) { return position + rotation * Vector3.Scale(lossyScale, p); }
+        internal Vector3 TransformPoint(Vector3 p) { return position + rotation * Vector3.Scale(lossyScale, p); }
 
         public Vector3 InverseTransformPoint(Vector3 p)
         {

@@ -203,8 +203,6 @@ namespace UnityEngine
 
         public bool isDone { get { return download.IsCompleted; } }
 
-        public string error { get { return isDone && download.IsFaulted ? download.Exception.InnerException.Message : null; } }
-
         /// <summary>Waits for the download; empty when it failed.</summary>
         public byte[] bytes
         {
