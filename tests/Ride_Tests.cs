@@ -46,6 +46,7 @@ public class Level_Start_Tests : Stage
         Assert.Null(GameObject.Find("Level_Panel"));
         Assert.Null(GameObject.Find("Ready_GUI"));
         Assert.NotNull(GameObject.Find("go(Clone)"));
+        Assert.Empty(Engine.errors);
     }
 
     [Fact]
