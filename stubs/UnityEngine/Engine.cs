@@ -116,7 +116,7 @@ namespace UnityEngine
 
         internal static List<MonoBehaviour> Behaviours()
         {
-            return Live().SelectMany(o => o.components.OfType<MonoBehaviour>()).Where(b => b.enabled).ToList();
+            return Live().SelectMany(o => o.components.OfType<MonoBehaviour>()).ToList();
         }
 
         internal static MethodInfo Method(Type type, string name, int parameters)
@@ -223,7 +223,7 @@ namespace UnityEngine
         internal static void Triggers()
         {
             var colliders = Live().SelectMany(o => o.components.OfType<Collider>())
-                .Where(c => c.enabled && !(c is WheelCollider)).ToList();
+                .Where(c => !(c is WheelCollider)).ToList();
             var now = new HashSet<Tuple<Collider, Collider>>();
             for (int i = 0; i < colliders.Count; i++)
                 for (int j = i + 1; j < colliders.Count; j++)
@@ -289,12 +289,11 @@ namespace UnityEngine
         internal float until;
         internal bool done;
 
-        /// <summary>WaitForSeconds counts scaled time; null waits a frame; a download or routine until it is done.</summary>
+        /// <summary>WaitForSeconds counts scaled time; null waits a frame; a download until it is done.</summary>
         internal bool Ready()
         {
             if (wait is WaitForSeconds) return Time.time >= until - 1e-4f;
             if (wait is WWW) return ((WWW)wait).isDone;
-            if (wait is Coroutine) return ((Coroutine)wait).done;
             return Time.frameCount > frame;
         }
     }

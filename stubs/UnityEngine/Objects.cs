@@ -129,10 +129,7 @@ namespace UnityEngine
         public GUITexture guiTexture { get { return owner.guiTexture; } }
     }
 
-    public class Behaviour : Component
-    {
-        public bool enabled = true;
-    }
+    public class Behaviour : Component { }
 
     public class MonoBehaviour : Behaviour
     {

@@ -15,7 +15,6 @@ namespace UnityEngine
 
     public class AudioSource : Behaviour
     {
-        public AudioClip clip;
         public float pitch = 1;
         /// <summary>True from Play until Stop.</summary>
         public bool isPlaying;
@@ -130,7 +129,6 @@ namespace UnityEngine
     /// <summary>A box of the given size around its object's position; overlaps send trigger messages.</summary>
     public class Collider : Component
     {
-        public bool enabled = true;
         public Vector3 size = Vector3.one;
 
         internal bool Overlaps(Collider other)
