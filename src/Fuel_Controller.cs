@@ -76,6 +76,7 @@ public class Fuel_Controller : MonoBehaviour {
 	    public static void Fuel_Reload (){
 			
 		ySizeLandScape = -300;
+		fuel = true;
 		
 		}
 		

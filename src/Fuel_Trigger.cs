@@ -21,7 +21,7 @@ public class Fuel_Trigger : MonoBehaviour {
 	void OnTriggerEnter (Collider other){
 		
 		if(other.tag == "Player"){
-			// The pickup refills the fuel gauge.
+			// The pickup refills the tank, so the rider has fuel again.
 			Fuel_Controller.Fuel_Reload();
 			
 			if(weapon_number == 1){

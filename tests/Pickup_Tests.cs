@@ -50,6 +50,19 @@ public class Pickup_Tests : Stage
     }
 
     [Fact]
+    public void A_fuel_pickup_after_the_tank_ran_dry_is_fuel_again()
+    {
+        Make("Fuel", typeof(Fuel_Controller));
+        Engine.Run(32);
+        Assert.True(Player_Handle.speed < 5);
+
+        Touch(Make("Fuel_Pickup", typeof(Fuel_Trigger)));
+        Engine.Run(3);
+        Assert.True(Player_Handle.speed > 15);
+        Assert.InRange(Fuel_Controller.ySizeLandScape, -275, -265);
+    }
+
+    [Fact]
     public void Shield_blocks_enemy_bullets_for_twelve_seconds()
     {
         var shield = Make("Shield", typeof(PowerUp_Shield), typeof(Renderer));
