@@ -48,7 +48,7 @@ public class CrossPromotion_Tests : Stage
         Assert.Equal(Level.banner.x, banner.xPositionLandScape);
 
         Tap(Level.banner);
-        string link = File.ReadAllText(Path.Combine(served, name.Replace("Entry_Image", "Text").Replace(".png", ".txt"))).Trim();
+        string link = File.ReadAllText(Path.Combine(served, name.Replace("Entry_Image", "Text").Replace(".png", ".txt")));
         Assert.Equal(link, Application.openedURL);
         Assert.Null(GameObject.Find("Entry_CrossPromotion(Clone)"));
         Assert.False(Controller.showingQuestion);
@@ -79,9 +79,10 @@ public class CrossPromotion_Tests : Stage
     {
         Entry();
         Assert.True(Controller.showingQuestion);
-        RunUntil(() => Get<Entry_CrossPromotion_Button_Yes>("Yes").w.isDone);
+        var yes = Get<Entry_CrossPromotion_Button_Yes>("Yes");
+        RunUntil(() => yes.w.isDone);
         Tap(Level.yes);
-        Assert.StartsWith("https://example.com/promotion/", Application.openedURL);
+        Assert.Equal("https://example.com/promotion/" + Path.GetFileNameWithoutExtension(yes.urltext)[^1], Application.openedURL);
         Assert.Null(GameObject.Find("Entry_CrossPromotion(Clone)"));
 
         Controller.showedCrossPromotion = 0;
