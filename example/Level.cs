@@ -7,8 +7,8 @@ using UnityEngine;
 
 public static class Level
 {
-    /// <summary>The shoot and brake buttons, in the 1920x1080 design units of the game's GUI.</summary>
-    public static readonly Rect shoot = new Rect(1600, 700, 250, 250), brake = new Rect(70, 700, 250, 250);
+    /// <summary>The shoot, brake and turbo buttons, in the 1920x1080 design units of the game's GUI.</summary>
+    public static readonly Rect shoot = new Rect(1600, 700, 250, 250), brake = new Rect(70, 700, 250, 250), accelerate = new Rect(1600, 400, 250, 250);
 
     /// <summary>A scene object with these components; the art they name is left blank.</summary>
     public static GameObject Make(string name, params Type[] parts)
@@ -127,6 +127,7 @@ public static class Level
         Child(Make("Level_Panel"), "GamePlay_Info_Level", typeof(GamePlay_Info_Level));
         Place(Make("Button_Shoot", typeof(Button_Shoot), typeof(AudioSource)).GetComponent<Button_Shoot>(), shoot);
         Place(Make("Button_Braking", typeof(Button_Braking)).GetComponent<Button_Braking>(), brake);
+        Place(Make("Button_Accelerate", typeof(Button_Accelerate)).GetComponent<Button_Accelerate>(), accelerate);
         var traffic = Make("Vehicles_Emitter", typeof(Vehicles_Emitter));
         traffic.transform.position = new Vector3(0.6f, 0, 40);
         traffic.GetComponent<Vehicles_Emitter>().vehicles = new[] { Car() };

@@ -108,17 +108,26 @@ public class Controls_Tests : Stage
     }
 
     [Fact]
-    public void Turbo_drains_its_gauge_in_ten_seconds_with_the_flame_and_camera_pulled_back()
+    public void Holding_turbo_after_the_countdown_drains_its_gauge_in_ten_seconds_with_the_flame_and_camera_pulled_back()
     {
-        var player = Ride();
+        var player = Level.Player();
+        Make("Ready_GUI", typeof(Ready_GUI));
         Make("Turbo", typeof(Turbo_Controller));
         var flame = Make("Flame", typeof(Turbo), typeof(Renderer));
         var camera = Level.Child(player, "Camera_Point", typeof(Camera_Point));
-        Engine.Frame(0.02f);
-        Player_Handle.turbo = true;
-        Engine.Run(1);
+        Level.Place(Make("Button_Accelerate", typeof(Button_Accelerate)).GetComponent<Button_Accelerate>(), Level.accelerate);
+        Hold(Level.accelerate);
+        Engine.Run(1.9f);
+        Assert.False(Player_Handle.turbo);
+        Engine.Run(1.1f);
         Assert.True(flame.renderer.enabled);
         Assert.InRange(camera.transform.localPosition.z, -0.21f, -0.19f);
+
+        Engine.Release();
+        Engine.Run(0.1f);
+        Assert.False(Player_Handle.turbo);
+        Assert.False(flame.renderer.enabled);
+        Hold(Level.accelerate);
         Engine.Run(8.5f);
         Assert.True(Turbo_Controller.turbo_available);
         Engine.Run(0.6f);
