@@ -66,7 +66,6 @@ public class Bullets_Controller : MonoBehaviour {
 			if(Controller.canPlay == true && have_bullets == true){
 				
 				have_bullets = false;
-		    	Instantiate(gui_star);
 		    	Bullets_End();
 		    	
 			}

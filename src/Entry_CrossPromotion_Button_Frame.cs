@@ -44,14 +44,15 @@ public class Entry_CrossPromotion_Button_Frame : MonoBehaviour
 	{
 		audio.Play ();
 		Controller.showingQuestion = false;
-		string link = w.text;
+		// The link's download starts after the image's, so w is unset while the image is pending.
+		string link = w == null ? null : w.text;
 		// Only absolute http or https links are opened, but the banner is destroyed either way.
 		if (IsWebLink(link))
 			Application.OpenURL(link.Trim());
 		Destroy(transform.parent.gameObject);
 	}
 
-	private static bool IsWebLink(string text)
+	public static bool IsWebLink(string text)
 	{
 		if (string.IsNullOrEmpty(text))
 			return false;

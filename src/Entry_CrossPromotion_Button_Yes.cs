@@ -30,6 +30,8 @@ public WWW w;
 	public void  Button ( ){
 		audio.Play();
 	Controller.showingQuestion = false;
+	// Only absolute http or https links are opened, as on the banner.
+	if (Entry_CrossPromotion_Button_Frame.IsWebLink(w.text))
 	Application.OpenURL(w.text);
 	Destroy(transform.parent.gameObject);
 	}	

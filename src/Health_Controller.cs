@@ -56,7 +56,6 @@ public class Health_Controller : MonoBehaviour {
 			if(Controller.canPlay == true && health == true){
 				
 				health = false;
-		    	Instantiate(gui_star);
 		    	Health_End();
 		    	
 			}

@@ -16,6 +16,8 @@ public class PowerUp_Shield : UnityEngine.MonoBehaviour {
 				// Cleared before starting the coroutine so one pickup starts exactly one
 				// twelve-second shield; otherwise every frame would start another.
 				canShield = false;
+				// A new pickup restarts the twelve seconds, so an earlier timer cannot end it.
+				StopAllCoroutines();
 				StartCoroutine(Shield());
 			}
 			if (shield == h) renderer.enabled = true; else renderer.enabled = false;
@@ -24,7 +26,6 @@ public class PowerUp_Shield : UnityEngine.MonoBehaviour {
 		public virtual System.Collections.IEnumerator Shield () {
 			shield = true;
 			yield return new UnityEngine.WaitForSeconds(12);
-			// An earlier coroutine still running can end a later-started shield early.
 			shield = false;
 		}
 

@@ -55,7 +55,7 @@ public class CrossPromotion_Tests : Stage
     }
 
     [Fact]
-    public void A_link_that_is_not_http_is_not_opened_and_the_banner_still_closes()
+    public void A_link_that_is_not_http_is_opened_by_neither_the_banner_nor_Yes_and_both_still_close()
     {
         string folder = Directory.CreateTempSubdirectory().FullName;
         for (int i = 1; i <= 3; i++)
@@ -69,6 +69,14 @@ public class CrossPromotion_Tests : Stage
         RunUntil(() => banner.style_1.normal.background != null);
         Engine.Run(6.5f);
         Tap(Level.banner);
+        Assert.Null(Application.openedURL);
+        Assert.Null(GameObject.Find("Entry_CrossPromotion(Clone)"));
+
+        Controller.showedCrossPromotion = 0;
+        Entry();
+        var yes = Get<Entry_CrossPromotion_Button_Yes>("Yes");
+        RunUntil(() => yes.w.isDone);
+        Tap(Level.yes);
         Assert.Null(Application.openedURL);
         Assert.Null(GameObject.Find("Entry_CrossPromotion(Clone)"));
         Directory.Delete(folder, true);

@@ -149,6 +149,11 @@ namespace UnityEngine
             MethodInfo m = Scene.Method(GetType(), methodName, 0);
             return StartCoroutine((IEnumerator)m.Invoke(this, null));
         }
+
+        public void StopAllCoroutines()
+        {
+            foreach (var c in Scene.coroutines.Where(c => c.owner == this)) c.done = true;
+        }
     }
 
     /// <summary>Position, rotation and scale under a parent (scale taken per axis).</summary>
