@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 /// <summary>
@@ -60,7 +59,7 @@ public class Loading_Info_Time : MonoBehaviour
 	public virtual void Update()
 	{
 		// F0 rounds rather than truncating, so 9.5 reads as "10s".
-		text = RuntimeServices.op_Addition(Controller.time.ToString("F0"), "s");
+		text = Controller.time.ToString("F0") + "s";
 	}
 
 }
