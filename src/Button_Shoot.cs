@@ -22,13 +22,12 @@ public class Button_Shoot : MonoBehaviour
 
     public virtual void OnGUI()
     {
-        bool value = true;
         GUI.depth = depth;
         GUI.skin = guiSkin;
         // The GUI matrix scales a 1920x1080 design onto the real screen, so all rects below are in
         // design units; e.g. at 960x540 both factors are 0.5.
-        float x = (float)Screen.width / native_width;
-        float y = (float)Screen.height / native_height;
+        float x = Screen.width / native_width;
+        float y = Screen.height / native_height;
         GUI.matrix = Matrix4x4.TRS(new Vector3(0f, 0f, 0f), Quaternion.identity, new Vector3(x, y, 1f));
         // An 800-pixel-wide screen always takes the landscape layout, whatever the reported
         // orientation.
@@ -38,35 +37,35 @@ public class Button_Shoot : MonoBehaviour
             // as the press lasts.
             if (GUI.RepeatButton(new Rect(xPositionLandScape, yPositionLandScape, xSizeLandScape, ySizeLandScape), string.Empty, style_1))
             {
-                if (Controller.canPlay == value && Bullets_Controller.have_bullets == value)
+                if (Controller.canPlay && Bullets_Controller.have_bullets)
                 {
                     // Restarting only when silent keeps the shot loop from being retriggered every
                     // GUI pass.
-                    if (!base.audio.isPlaying)
+                    if (!audio.isPlaying)
                     {
-                        base.audio.Play();
+                        audio.Play();
                     }
                     Weapon.shoot = true;
                 }
-                else if (Controller.canPlay == value && !base.audio.isPlaying)
+                else if (Controller.canPlay && !audio.isPlaying)
                 {
-                    base.audio.PlayOneShot(audio_nobullets);
+                    audio.PlayOneShot(audio_nobullets);
                 }
             }
         }
         else if (GUI.RepeatButton(new Rect(xPositionPortrait, yPositionPortrait, xSizePortrait, ySizePortrait), string.Empty, style_1))
         {
-            if (Controller.canPlay == value && Bullets_Controller.have_bullets == value)
+            if (Controller.canPlay && Bullets_Controller.have_bullets)
             {
-                if (!base.audio.isPlaying)
+                if (!audio.isPlaying)
                 {
-                    base.audio.Play();
+                    audio.Play();
                 }
                 Weapon.shoot = true;
             }
-            else if (Controller.canPlay == value && !base.audio.isPlaying)
+            else if (Controller.canPlay && !audio.isPlaying)
             {
-                base.audio.PlayOneShot(audio_nobullets);
+                audio.PlayOneShot(audio_nobullets);
             }
         }
     }
@@ -77,18 +76,14 @@ public class Button_Shoot : MonoBehaviour
         // Weapon.shoot; the button itself never sets it false.
         if (!Input.GetMouseButton(0))
         {
-            base.audio.Stop();
+            audio.Stop();
             Weapon.shoot = false;
         }
         // Also stops fire when play ends or ammo runs out, even while the button is still held.
-        if (!Controller.canPlay || !Bullets_Controller.have_bullets || !(Bullets_Controller.bullets > 0))
+        if (!Controller.canPlay || !Bullets_Controller.have_bullets || Bullets_Controller.bullets <= 0)
         {
-            base.audio.Stop();
+            audio.Stop();
             Weapon.shoot = false;
         }
-    }
-
-    public virtual void Main()
-    {
     }
 }

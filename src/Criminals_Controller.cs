@@ -90,8 +90,8 @@ public class Criminals_Controller : MonoBehaviour
     {
         GUI.depth = depth;
         GUI.skin = guiSkin;
-        float x = (float)Screen.width / native_width;
-        float y = (float)Screen.height / native_height;
+        float x = Screen.width / native_width;
+        float y = Screen.height / native_height;
         GUI.matrix = Matrix4x4.TRS(new Vector3(0f, 0f, 0f), Quaternion.identity, new Vector3(x, y, 1f));
         if (Screen.width == 800 || Screen.orientation == ScreenOrientation.LandscapeLeft || Screen.orientation == ScreenOrientation.Landscape || Screen.orientation == ScreenOrientation.LandscapeRight)
         {
@@ -109,18 +109,13 @@ public class Criminals_Controller : MonoBehaviour
 
     public virtual void Update()
     {
-        bool value = true;
         text = criminals.ToString("F0");
         // The complete flag makes Finish_Win send only once, even though criminals can stay at or
         // below zero for many frames.
-        if (Controller.canPlay == value && criminals <= 0 && !complete)
+        if (Controller.canPlay && criminals <= 0 && !complete)
         {
             complete = true;
             player.SendMessage("Finish_Win", SendMessageOptions.DontRequireReceiver);
         }
-    }
-
-    public virtual void Main()
-    {
     }
 }

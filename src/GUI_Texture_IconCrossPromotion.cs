@@ -84,11 +84,11 @@ public class GUI_Texture_IconCrossPromotion : MonoBehaviour
 	{
 		GUI.depth = depth;
 		GUI.skin = guiSkin;
-		float num = Screen.width / native_width;
-		float num2 = Screen.height / native_height;
+		float x = Screen.width / native_width;
+		float y = Screen.height / native_height;
 		// The GUI matrix scales each axis separately, so on a 1280x720 screen both factors are
 		// 0.667 and the aspect ratio is kept.
-		GUI.matrix = Matrix4x4.TRS(new Vector3(0f, 0f, 0f), Quaternion.identity, new Vector3(num, num2, 1f));
+		GUI.matrix = Matrix4x4.TRS(new Vector3(0f, 0f, 0f), Quaternion.identity, new Vector3(x, y, 1f));
 		// An 800-pixel-wide screen is always treated as landscape, whatever the reported
 		// orientation.
 		if (Screen.width == 800 || Screen.orientation == ScreenOrientation.LandscapeLeft || Screen.orientation == ScreenOrientation.LandscapeLeft || Screen.orientation == ScreenOrientation.LandscapeRight)

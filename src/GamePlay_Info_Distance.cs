@@ -23,8 +23,8 @@ public class GamePlay_Info_Distance : MonoBehaviour
     {
         GUI.depth = depth;
         GUI.skin = guiSkin;
-        float x = (float)Screen.width / native_width;
-        float y = (float)Screen.height / native_height;
+        float x = Screen.width / native_width;
+        float y = Screen.height / native_height;
         GUI.matrix = Matrix4x4.TRS(new Vector3(0f, 0f, 0f), Quaternion.identity, new Vector3(x, y, 1f));
         if (Screen.width == 800 || Screen.orientation == ScreenOrientation.LandscapeLeft || Screen.orientation == ScreenOrientation.Landscape || Screen.orientation == ScreenOrientation.LandscapeRight)
         {
@@ -41,18 +41,13 @@ public class GamePlay_Info_Distance : MonoBehaviour
 
     public virtual void Update()
     {
-        bool value = true;
         // Distance grows only during play and while not crashed.
-        if (Controller.canPlay == value && !Player_Handle.crashed)
+        if (Controller.canPlay && !Player_Handle.crashed)
         {
             // Factor 2 scales speed into display distance; e.g. speed 100 over 0.5 s adds 100.
             Controller.distance += Player_Handle.speed * Time.deltaTime * 2f;
         }
         // Shown with one decimal, refreshed every frame even when not accumulating.
         text = Controller.distance.ToString("F1");
-    }
-
-    public virtual void Main()
-    {
     }
 }

@@ -36,8 +36,8 @@ public class GamePlay_Info_HighSpeed : MonoBehaviour
     {
         GUI.depth = depth;
         GUI.skin = guiSkin;
-        float x = (float)Screen.width / native_width;
-        float y = (float)Screen.height / native_height;
+        float x = Screen.width / native_width;
+        float y = Screen.height / native_height;
         GUI.matrix = Matrix4x4.TRS(new Vector3(0f, 0f, 0f), Quaternion.identity, new Vector3(x, y, 1f));
         if (Screen.width == 800 || Screen.orientation == ScreenOrientation.LandscapeLeft || Screen.orientation == ScreenOrientation.Landscape || Screen.orientation == ScreenOrientation.LandscapeRight)
         {
@@ -54,26 +54,21 @@ public class GamePlay_Info_HighSpeed : MonoBehaviour
 
     public virtual void Update()
     {
-        bool value = true;
         // Top-speed time counts only above speed 204; at speed 250 for 1 s it adds 25.
-        if (Controller.canPlay == value && !Player_Handle.crashed && !(Player_Handle.speed <= 204f))
+        if (Controller.canPlay && !Player_Handle.crashed && Player_Handle.speed > 204f)
         {
             Controller.highspeed += Player_Handle.speed * 0.1f * Time.deltaTime;
             // Slides in at 4000 design units per second until it reaches start_x; it may overshoot
             // by one frame's step.
-            if (!(xPositionLandScape <= start_x))
+            if (xPositionLandScape > start_x)
             {
                 xPositionLandScape -= 4000f * Time.deltaTime;
             }
         }
-        else if (!(xPositionLandScape >= disabled_x))
+        else if (xPositionLandScape < disabled_x)
         {
             xPositionLandScape += 4000f * Time.deltaTime;
         }
         text = Controller.highspeed.ToString("F1");
-    }
-
-    public virtual void Main()
-    {
     }
 }

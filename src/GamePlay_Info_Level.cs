@@ -31,8 +31,8 @@ public class GamePlay_Info_Level : MonoBehaviour
     {
         GUI.depth = depth;
         GUI.skin = guiSkin;
-        float x = (float)Screen.width / native_width;
-        float y = (float)Screen.height / native_height;
+        float x = Screen.width / native_width;
+        float y = Screen.height / native_height;
         GUI.matrix = Matrix4x4.TRS(new Vector3(0f, 0f, 0f), Quaternion.identity, new Vector3(x, y, 1f));
         if (Screen.width == 800 || Screen.orientation == ScreenOrientation.LandscapeLeft || Screen.orientation == ScreenOrientation.Landscape || Screen.orientation == ScreenOrientation.LandscapeRight)
         {
@@ -49,18 +49,13 @@ public class GamePlay_Info_Level : MonoBehaviour
 
     public virtual void Update()
     {
-        bool value = true;
         // Shows the current level number, replacing the score set in Start.
         text = Controller.level.ToString("F0");
         // As soon as play starts, the whole parent object of this panel is destroyed, so the level
         // display is only seen before play.
-        if (Controller.canPlay == value)
+        if (Controller.canPlay)
         {
-            UnityEngine.Object.Destroy(base.transform.parent.gameObject);
+            Destroy(transform.parent.gameObject);
         }
-    }
-
-    public virtual void Main()
-    {
     }
 }

@@ -31,8 +31,8 @@ public class GamePlay_Info_Lives : MonoBehaviour
     {
         GUI.depth = depth;
         GUI.skin = guiSkin;
-        float x = (float)Screen.width / native_width;
-        float y = (float)Screen.height / native_height;
+        float x = Screen.width / native_width;
+        float y = Screen.height / native_height;
         GUI.matrix = Matrix4x4.TRS(new Vector3(0f, 0f, 0f), Quaternion.identity, new Vector3(x, y, 1f));
         if (Screen.width == 800 || Screen.orientation == ScreenOrientation.LandscapeLeft || Screen.orientation == ScreenOrientation.Landscape || Screen.orientation == ScreenOrientation.LandscapeRight)
         {
@@ -51,9 +51,5 @@ public class GamePlay_Info_Lives : MonoBehaviour
     {
         // Displayed as "x 3" style, with no decimals.
         text = "x " + Controller.lives.ToString("F0");
-    }
-
-    public virtual void Main()
-    {
     }
 }

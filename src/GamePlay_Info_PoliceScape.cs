@@ -36,8 +36,8 @@ public class GamePlay_Info_PoliceScape : MonoBehaviour
     {
         GUI.depth = depth;
         GUI.skin = guiSkin;
-        float x = (float)Screen.width / native_width;
-        float y = (float)Screen.height / native_height;
+        float x = Screen.width / native_width;
+        float y = Screen.height / native_height;
         GUI.matrix = Matrix4x4.TRS(new Vector3(0f, 0f, 0f), Quaternion.identity, new Vector3(x, y, 1f));
         if (Screen.width == 800 || Screen.orientation == ScreenOrientation.LandscapeLeft || Screen.orientation == ScreenOrientation.Landscape || Screen.orientation == ScreenOrientation.LandscapeRight)
         {
@@ -54,26 +54,21 @@ public class GamePlay_Info_PoliceScape : MonoBehaviour
 
     public virtual void Update()
     {
-        bool value = true;
         // Escape time runs only during play, without a crash, and while police are active.
-        if (Controller.canPlay == value && !Player_Handle.crashed && Controller.police == value)
+        if (Controller.canPlay && !Player_Handle.crashed && Controller.police)
         {
             // Ten units per second; e.g. 2.5 s of chase adds 25.
             Controller.policescape += 10f * Time.deltaTime;
             // Slides in at 4000 design units per second until reaching start_x.
-            if (!(xPositionLandScape <= start_x))
+            if (xPositionLandScape > start_x)
             {
                 xPositionLandScape -= 4000f * Time.deltaTime;
             }
         }
-        else if (!(xPositionLandScape >= disabled_x))
+        else if (xPositionLandScape < disabled_x)
         {
             xPositionLandScape += 4000f * Time.deltaTime;
         }
         text = Controller.policescape.ToString("F1");
-    }
-
-    public virtual void Main()
-    {
     }
 }

@@ -31,8 +31,8 @@ public class GamePlay_Info_Score : MonoBehaviour
     {
         GUI.depth = depth;
         GUI.skin = guiSkin;
-        float x = (float)Screen.width / native_width;
-        float y = (float)Screen.height / native_height;
+        float x = Screen.width / native_width;
+        float y = Screen.height / native_height;
         GUI.matrix = Matrix4x4.TRS(new Vector3(0f, 0f, 0f), Quaternion.identity, new Vector3(x, y, 1f));
         if (Screen.width == 800 || Screen.orientation == ScreenOrientation.LandscapeLeft || Screen.orientation == ScreenOrientation.Landscape || Screen.orientation == ScreenOrientation.LandscapeRight)
         {
@@ -51,9 +51,5 @@ public class GamePlay_Info_Score : MonoBehaviour
     {
         // Refreshed every frame from the shared score, F0 giving whole numbers.
         text = Controller.score.ToString("F0");
-    }
-
-    public virtual void Main()
-    {
     }
 }

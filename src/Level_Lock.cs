@@ -39,14 +39,12 @@ public class Level_Lock : MonoBehaviour
 
 	public virtual void OnGUI()
 	{
-		// Compared with buttonActive below, so clearing buttonActive hides only the portrait
-		// button.
-		bool flag = true;
+		// Clearing buttonActive hides only the portrait button.
 		GUI.depth = depth;
 		GUI.skin = guiSkin;
-		float num = Screen.width / native_width;
-		float num2 = Screen.height / native_height;
-		GUI.matrix = Matrix4x4.TRS(new Vector3(0f, 0f, 0f), Quaternion.identity, new Vector3(num, num2, 1f));
+		float x = Screen.width / native_width;
+		float y = Screen.height / native_height;
+		GUI.matrix = Matrix4x4.TRS(new Vector3(0f, 0f, 0f), Quaternion.identity, new Vector3(x, y, 1f));
 		if (Screen.width == 800 || Screen.orientation == ScreenOrientation.LandscapeLeft || Screen.orientation == ScreenOrientation.LandscapeLeft || Screen.orientation == ScreenOrientation.LandscapeRight)
 		{
 			// The landscape button ignores buttonActive and is always drawn.
@@ -55,7 +53,7 @@ public class Level_Lock : MonoBehaviour
 				Button();
 			}
 		}
-		else if (buttonActive == flag && GUI.Button(new Rect(xPositionPortrait, yPositionPortrait, xSizePortrait, ySizePortrait), string.Empty, style_1))
+		else if (buttonActive && GUI.Button(new Rect(xPositionPortrait, yPositionPortrait, xSizePortrait, ySizePortrait), string.Empty, style_1))
 		{
 			Button();
 		}

@@ -41,12 +41,11 @@ public class Level_Selection_Button : MonoBehaviour
 
 	public virtual void OnGUI()
 	{
-		bool flag = true;
 		GUI.depth = depth;
 		GUI.skin = guiSkin;
-		float num = Screen.width / native_width;
-		float num2 = Screen.height / native_height;
-		GUI.matrix = Matrix4x4.TRS(new Vector3(0f, 0f, 0f), Quaternion.identity, new Vector3(num, num2, 1f));
+		float x = Screen.width / native_width;
+		float y = Screen.height / native_height;
+		GUI.matrix = Matrix4x4.TRS(new Vector3(0f, 0f, 0f), Quaternion.identity, new Vector3(x, y, 1f));
 		if (Screen.width == 800 || Screen.orientation == ScreenOrientation.LandscapeLeft || Screen.orientation == ScreenOrientation.LandscapeLeft || Screen.orientation == ScreenOrientation.LandscapeRight)
 		{
 			if (GUI.Button(new Rect(xPositionLandScape, yPositionLandScape, xSizeLandScape, ySizeLandScape), string.Empty, style_1))
@@ -54,7 +53,7 @@ public class Level_Selection_Button : MonoBehaviour
 				Button();
 			}
 		}
-		else if (buttonActive == flag && GUI.Button(new Rect(xPositionPortrait, yPositionPortrait, xSizePortrait, ySizePortrait), string.Empty, style_1))
+		else if (buttonActive && GUI.Button(new Rect(xPositionPortrait, yPositionPortrait, xSizePortrait, ySizePortrait), string.Empty, style_1))
 		{
 			Button();
 		}
@@ -66,7 +65,7 @@ public class Level_Selection_Button : MonoBehaviour
 		// loading screen.
 		Controller.level = level;
 		// The spawned loading object is not parented or tracked here.
-		UnityEngine.Object.Instantiate(loading);
+		Instantiate(loading);
 	}
 
 }

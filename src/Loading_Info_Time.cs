@@ -39,9 +39,9 @@ public class Loading_Info_Time : MonoBehaviour
 	{
 		GUI.depth = depth;
 		GUI.skin = guiSkin;
-		float num = Screen.width / native_width;
-		float num2 = Screen.height / native_height;
-		GUI.matrix = Matrix4x4.TRS(new Vector3(0f, 0f, 0f), Quaternion.identity, new Vector3(num, num2, 1f));
+		float x = Screen.width / native_width;
+		float y = Screen.height / native_height;
+		GUI.matrix = Matrix4x4.TRS(new Vector3(0f, 0f, 0f), Quaternion.identity, new Vector3(x, y, 1f));
 		if (Screen.width == 800 || Screen.orientation == ScreenOrientation.LandscapeLeft || Screen.orientation == ScreenOrientation.LandscapeLeft || Screen.orientation == ScreenOrientation.LandscapeRight)
 		{
 			// Clicking sends Button to this object's components and errors if none handles it.

@@ -36,8 +36,8 @@ public class Position_Controller : MonoBehaviour
     {
         GUI.depth = depth;
         GUI.skin = guiSkin;
-        float x = (float)Screen.width / native_width;
-        float y = (float)Screen.height / native_height;
+        float x = Screen.width / native_width;
+        float y = Screen.height / native_height;
         GUI.matrix = Matrix4x4.TRS(new Vector3(0f, 0f, 0f), Quaternion.identity, new Vector3(x, y, 1f));
         if (Screen.width == 800 || Screen.orientation == ScreenOrientation.LandscapeLeft || Screen.orientation == ScreenOrientation.Landscape || Screen.orientation == ScreenOrientation.LandscapeRight)
         {
@@ -56,9 +56,5 @@ public class Position_Controller : MonoBehaviour
     {
         // Plain integer text, refreshed every frame from the shared static value.
         text = position.ToString();
-    }
-
-    public virtual void Main()
-    {
     }
 }
