@@ -63,7 +63,7 @@ public class Acceleration_Fill : MonoBehaviour {
 		
 		if(Screen.width == 800
 		|| Screen.orientation ==  ScreenOrientation.LandscapeLeft
-		|| Screen.orientation ==  ScreenOrientation.LandscapeLeft
+		|| Screen.orientation ==  ScreenOrientation.Landscape
 		|| Screen.orientation ==  ScreenOrientation.LandscapeRight){
 			
 			if (GUI.Button(new Rect(xPositionLandScape, yPositionLandScape, xSizeLandScape, ySizeLandScape), "", style_1))

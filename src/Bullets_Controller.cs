@@ -117,7 +117,7 @@ public class Bullets_Controller : MonoBehaviour {
 		
 		if(Screen.width == 800
 		|| Screen.orientation ==  ScreenOrientation.LandscapeLeft
-		|| Screen.orientation ==  ScreenOrientation.LandscapeLeft
+		|| Screen.orientation ==  ScreenOrientation.Landscape
 		|| Screen.orientation ==  ScreenOrientation.LandscapeRight){
 			
 			if (GUI.Button(new Rect(xPositionLandScape, yPositionLandScape, xSizeLandScape, ySizeLandScape), "", style_1))

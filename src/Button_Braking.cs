@@ -29,7 +29,7 @@ public class Button_Braking : MonoBehaviour
 	 	
 	 	GUI.matrix = Matrix4x4.TRS (new Vector3(0,0,0), Quaternion.identity, new Vector3(gx, gy, 1));
 	 	
-		if(Screen.width == 800 || Screen.orientation == ScreenOrientation.LandscapeRight || Screen.orientation == ScreenOrientation.LandscapeRight || Screen.orientation == ScreenOrientation.LandscapeLeft)
+		if(Screen.width == 800 || Screen.orientation == ScreenOrientation.LandscapeRight || Screen.orientation == ScreenOrientation.Landscape || Screen.orientation == ScreenOrientation.LandscapeLeft)
 		{
 		if (GUI.RepeatButton (new Rect (xPositionLandScape, yPositionLandScape, xSizeLandScape,  ySizeLandScape), string.Empty, style_1)){
 		if (Controller.canPlay == true && canAct == true){

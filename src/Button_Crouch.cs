@@ -35,7 +35,7 @@ public class Button_Crouch : MonoBehaviour
 		float screen_width = Screen.width/native_width;
 		float screen_height = Screen.height/native_height;
 		GUI.matrix = Matrix4x4.TRS( new Vector3(0, 0, 0), Quaternion.identity, new Vector3(screen_width , screen_height , 1));
-		if(Screen.width == 800 || Screen.orientation == ScreenOrientation.LandscapeLeft || Screen.orientation == ScreenOrientation.LandscapeLeft || Screen.orientation == ScreenOrientation.LandscapeRight)
+		if(Screen.width == 800 || Screen.orientation == ScreenOrientation.LandscapeLeft || Screen.orientation == ScreenOrientation.Landscape || Screen.orientation == ScreenOrientation.LandscapeRight)
 		{
 			// RepeatButton returns true on every GUI pass while held, so canAct limits crouching
 			// to once per 0.2 seconds.

@@ -33,7 +33,7 @@ public class Button_Horn : MonoBehaviour
 	 	
 	 	GUI.matrix = Matrix4x4.TRS (new Vector3(0,0,0), Quaternion.identity, new Vector3(gx, gy, 1));
 	 	
-		if(Screen.width == 800 || Screen.orientation == ScreenOrientation.LandscapeRight || Screen.orientation == ScreenOrientation.LandscapeRight || Screen.orientation == ScreenOrientation.LandscapeLeft)
+		if(Screen.width == 800 || Screen.orientation == ScreenOrientation.LandscapeRight || Screen.orientation == ScreenOrientation.Landscape || Screen.orientation == ScreenOrientation.LandscapeLeft)
 		{
 		if (GUI.Button (new Rect (xPositionLandScape, yPositionLandScape, xSizeLandScape,  ySizeLandScape), string.Empty, style_1)){
 	 		Button();

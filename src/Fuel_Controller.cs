@@ -99,7 +99,7 @@ public class Fuel_Controller : MonoBehaviour {
 		
 		if(Screen.width == 800
 		|| Screen.orientation ==  ScreenOrientation.LandscapeLeft
-		|| Screen.orientation ==  ScreenOrientation.LandscapeLeft
+		|| Screen.orientation ==  ScreenOrientation.Landscape
 		|| Screen.orientation ==  ScreenOrientation.LandscapeRight){
 			
 			//Fuel Buttom

@@ -54,7 +54,7 @@ public class GUI_Texture_EntryCrossPromotion : MonoBehaviour
 		// Positions and sizes are in 1920x1080 reference units. On a 960x540 screen both factors
 		// are 0.5, so x 1920 lands at 960.
 		GUI.matrix = Matrix4x4.TRS( new Vector3(0, 0, 0), Quaternion.identity, new Vector3(screen_width , screen_height , 1));
-		if(Screen.width == 800 || Screen.orientation == ScreenOrientation.LandscapeLeft || Screen.orientation == ScreenOrientation.LandscapeLeft || Screen.orientation == ScreenOrientation.LandscapeRight)
+		if(Screen.width == 800 || Screen.orientation == ScreenOrientation.LandscapeLeft || Screen.orientation == ScreenOrientation.Landscape || Screen.orientation == ScreenOrientation.LandscapeRight)
 		{
 			// SendMessage reaches every component on this object, and DontRequireReceiver means a
 			// missing Button method raises no error.

@@ -40,7 +40,7 @@ public class GUI_Texture_EntryCrossPromotion_BackGround : MonoBehaviour
 		// Scales reference units to the screen. A 1280x720 screen gives about 0.667 on both axes.
 		GUI.matrix = Matrix4x4.TRS( new Vector3(0, 0, 0), Quaternion.identity, new Vector3(screen_width , screen_height , 1));
 		if (can_show == true)
-			if(Screen.width == 800 || Screen.orientation == ScreenOrientation.LandscapeLeft || Screen.orientation == ScreenOrientation.LandscapeLeft || Screen.orientation == ScreenOrientation.LandscapeRight)
+			if(Screen.width == 800 || Screen.orientation == ScreenOrientation.LandscapeLeft || Screen.orientation == ScreenOrientation.Landscape || Screen.orientation == ScreenOrientation.LandscapeRight)
 			{
 				// Taps are forwarded as a "Button" message to this object's components.
 				if (GUI.Button(new Rect(xPositionLandScape, yPositionLandScape, xSizeLandScape, ySizeLandScape), string.Empty, style_1))
