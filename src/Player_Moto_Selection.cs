@@ -26,15 +26,13 @@ public class Player_Moto_Selection : MonoBehaviour
 		public virtual void Update () 
 		{
 			
-			var height_new = height;
-			
-			var theVectorInstance = transform.localPosition;
+			var position = transform.localPosition;
 
-			theVectorInstance.y = height_new;
+			position.y = height;
 
 
 
-			transform.localPosition = theVectorInstance;
+			transform.localPosition = position;
 		}
 
 }

@@ -29,16 +29,14 @@ public class Player_Object : MonoBehaviour
 		public virtual void Update () 
 		{
 			
-			var height_new = height;
-			
-			var theVectorInstance = transform.localPosition;
+			var position = transform.localPosition;
 
-			theVectorInstance.y = height_new;
+			position.y = height;
 
 
 
 			// The height is applied before it is recomputed, so a new step shows one frame late.
-			transform.localPosition = theVectorInstance;
+			transform.localPosition = position;
 			
 			
 		if ( height_number == 1 ) height = 0.05f;

@@ -58,34 +58,28 @@ public class Player_Spoiler : MonoBehaviour
 			
 			// SIZE UPADING
 			
-			var f = spoiler_size;
-			
 			// All three scale axes are forced to spoiler_size every frame.
-			var theVectorInstance = transform.localScale;
+			var scale_x = transform.localScale;
 
-			theVectorInstance.x = f;
+			scale_x.x = spoiler_size;
 
-			transform.localScale = theVectorInstance;
+			transform.localScale = scale_x;
 			
 			// SIZE UPADING
 			
-			var f2 = spoiler_size;
-			
-			var theVectorInstance2 = transform.localScale;
+			var scale_y = transform.localScale;
 
-			theVectorInstance2.y = f2;
+			scale_y.y = spoiler_size;
 
-			transform.localScale = theVectorInstance2;
+			transform.localScale = scale_y;
 			
 			// SIZE UPADING
 			
-			var f3 = spoiler_size;
-			
-			var theVectorInstance3 = transform.localScale;
+			var scale_z = transform.localScale;
 
-			theVectorInstance3.z = f3;
+			scale_z.z = spoiler_size;
 
-			transform.localScale = theVectorInstance3;
+			transform.localScale = scale_z;
 
 		}
 		

@@ -39,13 +39,11 @@ public class Player_Wheel : MonoBehaviour
 			{
 				GameObject obj = (GameObject) Instantiate(wheel_obj[wheel-1]);
 				
-				var f = wheel_size;
-			
-				var theVectorInstance = obj.transform.localScale;
+				var scale = obj.transform.localScale;
 
-				theVectorInstance.x = f;
+				scale.x = wheel_size;
 
-				obj.transform.localScale = theVectorInstance;
+				obj.transform.localScale = scale;
 				obj.transform.position = transform.position;
 				obj.transform.rotation = transform.rotation;
 				obj.transform.parent = transform;
@@ -54,13 +52,11 @@ public class Player_Wheel : MonoBehaviour
 			{
 				GameObject obj = (GameObject) Instantiate(wheel_obj[wheel-1]);
 				
-				var f2 = wheel_size;
-			
-				var theVectorInstance2 = obj.transform.localScale;
+				var scale = obj.transform.localScale;
 
-				theVectorInstance2.x = f2;
+				scale.x = wheel_size;
 
-				obj.transform.localScale = theVectorInstance2;
+				obj.transform.localScale = scale;
 				obj.transform.position = transform.position;
 				obj.transform.rotation = transform.rotation;
 				obj.transform.parent = transform;
@@ -81,33 +77,27 @@ public class Player_Wheel : MonoBehaviour
 			
 			
 			// Mount x scale is fixed at 0.9, while y and z follow wheel_size.
-			var f = 0.9f;
-			
-			var theVectorInstance = transform.localScale;
+			var scale_x = transform.localScale;
 
-			theVectorInstance.x = f;
+			scale_x.x = 0.9f;
 
-			transform.localScale = theVectorInstance;
+			transform.localScale = scale_x;
 			
 			// SIZE UPADING
 			
-			var f2 = wheel_size;
-			
-			var theVectorInstance2 = transform.localScale;
+			var scale_y = transform.localScale;
 
-			theVectorInstance2.y = f2;
+			scale_y.y = wheel_size;
 
-			transform.localScale = theVectorInstance2;
+			transform.localScale = scale_y;
 			
 			// SIZE UPADING
 			
-			var f3 = wheel_size;
-			
-			var theVectorInstance3 = transform.localScale;
+			var scale_z = transform.localScale;
 
-			theVectorInstance3.z = f3;
+			scale_z.z = wheel_size;
 
-			transform.localScale = theVectorInstance3;
+			transform.localScale = scale_z;
 			
 			//CHANGING THE SKATEBOARD HIGHT POSOITION WHENEVER THE WHEEL SIZE IS BIG
 			if ( wheel_size > 1.328f ) 

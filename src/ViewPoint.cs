@@ -15,15 +15,13 @@ public class ViewPoint : MonoBehaviour
 				
 					if( transform.localPosition.z < 10 ) 
 					{
-						var f = transform.position.z + 8 * Time.deltaTime;
-						
-						var theVectorInstance = transform.position;
+						var position = transform.position;
 
-						theVectorInstance.z = f;
+						position.z += 8 * Time.deltaTime;
 						
 						
 						
-						transform.position = theVectorInstance;
+						transform.position = position;
 						
 					}
 			}

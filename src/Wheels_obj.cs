@@ -21,33 +21,27 @@ public class Wheels_obj : MonoBehaviour
 			if ( Selection_Button_Wheel.destroy_wheels == true ) Destroy(gameObject);
 			// Negated x mirrors the wheel model; y and z are the parent's divided by 1.6, so 1.6
 			// becomes 1.
-			var f3 = -transform.parent.localScale.x / 1;
-			
-			var theVectorInstance5 = transform.localScale;
+			var scale_x = transform.localScale;
 
-			theVectorInstance5.x = f3;
+			scale_x.x = -transform.parent.localScale.x;
 
-			transform.localScale = theVectorInstance5;
+			transform.localScale = scale_x;
 			
 			// SIZE UPADING
 			
-			var f = transform.parent.localScale.y/1.6f;
-			
-			var theVectorInstance3 = transform.localScale;
+			var scale_y = transform.localScale;
 
-			theVectorInstance3.y = f;
+			scale_y.y = transform.parent.localScale.y/1.6f;
 
-			transform.localScale = theVectorInstance3;
+			transform.localScale = scale_y;
 			
 			// SIZE UPADING
 			
-			var fz = transform.parent.localScale.z/1.6f;
-			
-			var theVectorInstance4 = transform.localScale;
+			var scale_z = transform.localScale;
 
-			theVectorInstance4.z = fz;
+			scale_z.z = transform.parent.localScale.z/1.6f;
 
-			transform.localScale = theVectorInstance4;
+			transform.localScale = scale_z;
 			
 			
 			
