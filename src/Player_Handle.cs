@@ -194,15 +194,13 @@ public class Player_Handle : MonoBehaviour
 			{
 				
 				// Tilt steering: full device tilt (x = 1) moves 30 units per second sideways.
-				var acceleration = transform.position.x + Input.acceleration.x * Time.deltaTime * 30;
 				Vector3 tilt_position = transform.position;
-				tilt_position.x = acceleration;
+				tilt_position.x += Input.acceleration.x * Time.deltaTime * 30;
 				transform.position = tilt_position;
 				
 				
 				// Lerp smooths the lean; the model turns by half of up to 90 degrees of tilt.
-				var f = -Input.acceleration.x * 90;
-				zRot = Mathf.Lerp(zRot, f, Time.deltaTime * 5);
+				zRot = Mathf.Lerp(zRot, -Input.acceleration.x * 90, Time.deltaTime * 5);
 				player_Object.transform.rotation = Quaternion.Euler(new Vector3(0, -zRot/2, 0));
 		    }
 			

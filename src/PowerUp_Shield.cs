@@ -11,8 +11,7 @@ public class PowerUp_Shield : UnityEngine.MonoBehaviour {
 		}
 
 		public virtual void Update () {
-			bool h = true;
-			if (canShield == h) {
+			if (canShield) {
 				// Cleared before starting the coroutine so one pickup starts exactly one
 				// twelve-second shield; otherwise every frame would start another.
 				canShield = false;
@@ -20,7 +19,7 @@ public class PowerUp_Shield : UnityEngine.MonoBehaviour {
 				StopAllCoroutines();
 				StartCoroutine(Shield());
 			}
-			if (shield == h) renderer.enabled = true; else renderer.enabled = false;
+			if (shield) renderer.enabled = true; else renderer.enabled = false;
 		}
 
 		public virtual System.Collections.IEnumerator Shield () {
