@@ -26,9 +26,9 @@ public class Challenger_Weapon : MonoBehaviour {
 			time = 0.6f;
 		while(true){
 			yield return new WaitForSeconds (time);
-			GameObject bulletObj1 = (GameObject) Instantiate(bullet);
-			bulletObj1.transform.position = transform.position;
-			bulletObj1.transform.rotation = transform.rotation;
+			GameObject bulletObj = (GameObject) Instantiate(bullet);
+			bulletObj.transform.position = transform.position;
+			bulletObj.transform.rotation = transform.rotation;
 		}
 	}
 }

@@ -27,7 +27,7 @@ public class Entry_CrossPromotion_Button_Frame : MonoBehaviour
 		WWW www = new WWW (urlimage);
 		yield return www;
 		crosspromotion_image = www.texture;
-		((GUI_Texture_EntryCrossPromotion)GetComponent(typeof(GUI_Texture_EntryCrossPromotion))).style_1.normal.background = (Texture2D)crosspromotion_image;
+		GetComponent<GUI_Texture_EntryCrossPromotion>().style_1.normal.background = (Texture2D)crosspromotion_image;
 		// The text file uses the same number as the image, so the link opened matches the picture
 		// shown.
 		if (random == 1 )
